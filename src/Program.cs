@@ -1,0 +1,16 @@
+namespace EvleLio;
+static class Program
+{
+    /// <summary>
+    /// The main entry point for the application.
+    /// </summary>
+    [STAThread]
+    static void Main()
+    {
+        // To customize application configuration such as set high DPI settings or default font,
+        // see https://aka.ms/applicationconfiguration.
+        ApplicationConfiguration.Initialize();
+        // Runs the message loop until the SensorInterface window closes.
+        Application.Run(new SensorInterface());
+    }
+}
