@@ -130,6 +130,7 @@ namespace EvleLio
 			// Runs before the log file is opened, so CaptureFolder and FilePrefix already hold
 			// their stored values. It also fills szUser1-4 before LoadUserButtons reads them.
 			IniReadSettings();
+			InitialiseDataCaptureTab();
 			LoadUserButtons();
 
 			CurLogFile = new LogFile();
@@ -272,6 +273,8 @@ namespace EvleLio
 			FilePrefix = this.textBoxFilePrefix.Text;
 			AppSettings.WriteString("Misc", "FilePrefix", FilePrefix);
 
+			CaptureStartHours = (int)this.numericUpDownHours.Value;
+			CaptureStartMins = (int)this.numericUpDownMins.Value;
 			AppSettings.WriteInt("Misc", "CaptureHours", this.CaptureStartHours);
 			AppSettings.WriteInt("Misc", "CaptureMins", this.CaptureStartMins);
 

@@ -82,6 +82,10 @@ namespace EvleLio
             buttonBBQ = new System.Windows.Forms.Button();
             buttonAC = new System.Windows.Forms.Button();
             buttonAQ = new System.Windows.Forms.Button();
+            buttonUser1 = new EvleLio.MyButtonClass();
+            buttonUser2 = new EvleLio.MyButtonClass();
+            buttonUser3 = new EvleLio.MyButtonClass();
+            buttonUser4 = new EvleLio.MyButtonClass();
             tabPageDataCapture = new System.Windows.Forms.TabPage();
             groupBox6 = new System.Windows.Forms.GroupBox();
             buttonStartPoll = new System.Windows.Forms.Button();
@@ -522,6 +526,10 @@ namespace EvleLio
             tabPageTerminal.Controls.Add(groupBoxDiag);
             tabPageTerminal.Controls.Add(groupBoxCalCmds);
             tabPageTerminal.Controls.Add(groupBoxCmds);
+            tabPageTerminal.Controls.Add(buttonUser1);
+            tabPageTerminal.Controls.Add(buttonUser2);
+            tabPageTerminal.Controls.Add(buttonUser3);
+            tabPageTerminal.Controls.Add(buttonUser4);
             tabPageTerminal.Location = new System.Drawing.Point(4, 24);
             tabPageTerminal.Name = "tabPageTerminal";
             tabPageTerminal.Padding = new System.Windows.Forms.Padding(3);
@@ -873,6 +881,46 @@ namespace EvleLio
             buttonAQ.UseVisualStyleBackColor = true;
             buttonAQ.Click += new System.EventHandler(buttonAQ_Click);
             // 
+            // buttonUser1
+            // 
+            buttonUser1.Location = new System.Drawing.Point(940, 16);
+            buttonUser1.Name = "buttonUser1";
+            buttonUser1.Size = new System.Drawing.Size(130, 25);
+            buttonUser1.TabIndex = 11;
+            buttonUser1.Text = "User1";
+            buttonUser1.UseVisualStyleBackColor = true;
+            buttonUser1.Click += new System.EventHandler(buttonUser1_Click);
+            // 
+            // buttonUser2
+            // 
+            buttonUser2.Location = new System.Drawing.Point(940, 48);
+            buttonUser2.Name = "buttonUser2";
+            buttonUser2.Size = new System.Drawing.Size(130, 25);
+            buttonUser2.TabIndex = 12;
+            buttonUser2.Text = "User2";
+            buttonUser2.UseVisualStyleBackColor = true;
+            buttonUser2.Click += new System.EventHandler(buttonUser2_Click);
+            // 
+            // buttonUser3
+            // 
+            buttonUser3.Location = new System.Drawing.Point(940, 80);
+            buttonUser3.Name = "buttonUser3";
+            buttonUser3.Size = new System.Drawing.Size(130, 25);
+            buttonUser3.TabIndex = 13;
+            buttonUser3.Text = "User3";
+            buttonUser3.UseVisualStyleBackColor = true;
+            buttonUser3.Click += new System.EventHandler(buttonUser3_Click);
+            // 
+            // buttonUser4
+            // 
+            buttonUser4.Location = new System.Drawing.Point(940, 112);
+            buttonUser4.Name = "buttonUser4";
+            buttonUser4.Size = new System.Drawing.Size(130, 25);
+            buttonUser4.TabIndex = 14;
+            buttonUser4.Text = "User4";
+            buttonUser4.UseVisualStyleBackColor = true;
+            buttonUser4.Click += new System.EventHandler(buttonUser4_Click);
+            // 
             // tabPageDataCapture
             // 
             tabPageDataCapture.Controls.Add(groupBox6);
@@ -1141,6 +1189,7 @@ namespace EvleLio
             textBoxLogText.Name = "textBoxLogText";
             textBoxLogText.Size = new System.Drawing.Size(430, 23);
             textBoxLogText.TabIndex = 6;
+            textBoxLogText.KeyDown += new System.Windows.Forms.KeyEventHandler(textBox1LogMessage_KeyDown);
             // 
             // lblLogFile
             // 
@@ -2066,6 +2115,7 @@ namespace EvleLio
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            Font = new System.Drawing.Font("Segoe UI", 9F);
             ClientSize = new System.Drawing.Size(1092, 617);
             Controls.Add(pictureBoxLogo);
             Controls.Add(checkBoxRS485);

@@ -27,6 +27,10 @@ namespace EvleLio
 
         public delegate void MessageHandlerDelegate(string Message);
 
+        public delegate void SerialDataDelegate(ref byte[] DispBytes);
+        public delegate void MessageGetDelegate(ref byte[] msgBytes);
+        public delegate void SerialErrorDelegate(ref System.IO.Ports.SerialErrorReceivedEventArgs e);
+
         private enum appStates
         {
             IDLE,

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
-using bpdUtil;
+using solbeRo;
 
 namespace EvleLio
 {
@@ -293,6 +293,361 @@ namespace EvleLio
         private Label label14;
 
 
+        // Terminal tab: as on the ALS tab, each quick command button sends its caption.
+        private void buttonAQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonAC_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonBBQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonGetAddress_Click(object sender, EventArgs e)
+        {
+            // MessageHandler takes a two-character reply as the RS-485 address while this is set.
+            bRequestRS485Add = true;
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonMQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonBTQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonSNQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonDQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonDHO_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonDHX_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonPVQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonRQ_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonTM30_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonTM60_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonRST_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonCO_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonCE_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonCA_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonCX_Click(object sender, EventArgs e)
+        {
+            Button btn = (Button)sender;
+            SendCommand(btn.Text);
+        }
+
+        private void buttonSendCmd_Click(object sender, EventArgs e)
+        {
+            if (textBoxTermCmd.Text.Length > 0)
+            {
+                SendCommand(textBoxTermCmd.Text);
+            }
+        }
+
+        private void textBoxTermCmd_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // carriage return, send the current text entered
+            if (e.KeyChar == '\r' && textBoxTermCmd.Text.Length > 0)
+            {
+                SendCommand(textBoxTermCmd.Text);
+            }
+        }
+
+        private void buttonSaveDiag_Click(object sender, EventArgs e)
+        {
+            timerEEPROM.Stop();
+
+            if (!serialPort1.IsOpen)
+            {
+                MessageBox.Show("Serial Port Not Connected", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            SetSensorTypeInfo();
+
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.DefaultExt = "txt";
+            sfd.FileName = "Diagnostic Data";
+            sfd.Filter = "Text files (*.txt)|*.txt|All files (*.*)|*.*";
+            sfd.InitialDirectory = CaptureFolder;
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                // A new buffer each time, since the last dump trimmed the old one to its length.
+                EEPROMDiagnostics = new string[nMaxEEArraySize];
+                nEEPROMLine = 0;
+                // write header info - datetime
+                EEPROMDiagnostics[nEEPROMLine] = "Diagnostic Download :," + DateTime.Now.ToShortDateString() + "," + DateTime.Now.ToLongTimeString();
+                nEEPROMLine++;
+
+                EEPROMDumpFilePath = sfd.FileName;
+
+                EEPROMState = EEPROMStates.DUMP;
+
+                progressBarEE.Maximum = nMaxProgBar;
+                progressBarEE.Value = 0;
+                progressBarEE.Step = 1;
+
+                // -2 makes PV? and then OSAM0 the first commands, before the variable locations.
+                nEEPROMStep = -2;
+
+                bEEPROMDumpInProgress = true;
+                // Set so the first tick sends PV? at once instead of waiting for a reply.
+                bGotReply = true;
+
+                timerEEPROM.Interval = 300;
+                timerEEPROM.Start();
+                timerLoadParam.Stop();
+                LblEEStatus.Text = "Reading Diagnostic Data, Please wait";
+            }
+        }
+
+        private void timerEEPROM_Tick(object sender, EventArgs e)
+        {
+            // One-shot timer, as timerALSDump: only the paths that continue the dump re-arm it.
+            timerEEPROM.Stop();
+
+            if (!serialPort1.IsOpen)
+            {
+                MessageBox.Show("Serial Port Not Connected", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            switch (EEPROMState)
+            {
+                case EEPROMStates.NONE:
+                    {
+                        LblEEStatus.Text = "Finished";
+                    }
+                    break;
+                case EEPROMStates.DUMP:
+                    {
+                        if (bGotReply)
+                        {
+                            if (nMaxDumpSteps <= nEEPROMStep)
+                            {
+                                // finished dump
+                                EEPROMDiagnostics[nEEPROMLine] = "#";
+                                nEEPROMLine++;
+                                Array.Resize<string>(ref EEPROMDiagnostics, nEEPROMLine);
+                                System.IO.File.WriteAllLines(EEPROMDumpFilePath, EEPROMDiagnostics);
+                                EEPROMState = EEPROMStates.NONE;
+                                LblEEStatus.Text = "Finished Diagnostic Download";
+                                progressBarEE.Value = 0;
+                                bEEPROMDumpInProgress = false;
+                                DumpLogTxt = "";
+                            }
+                            else
+                            {
+                                // send next command
+                                SendNextDiagnosticCommand();
+                                timerEEPROM.Start();
+                            }
+                        }
+                        else
+                        {
+                            timerEEPROM.Start();
+                        }
+                    }
+                    break;
+            } // switch
+        } // timerEEPROM_Tick
+
+        private Int32 GetEEPROMVariableType(Int32 nLoc)
+        {
+            // The codes of GetALSEEPROMVariableType: 1 unsigned 8 bit, 2 unsigned 16 bit, 3 a long
+            // read with VL and 5 a float read with VF, each of the last two over two locations.
+            Int32 nByteType = 1;
+
+            switch (nLoc)
+            {
+                // 32 Bit float
+                case 7:
+                    {
+                        nByteType = 5;
+                    }
+                    break;
+
+                default:
+                    {
+                        nByteType = 1;
+                    }
+                    break;
+            }
+
+            return nByteType;
+        }
+
+        /// <summary>
+        /// Sets the SWS dump's limits for the sensor found. Current sensors have 512 EEPROM
+        /// locations; old ones (a part-number reply to PV?, or the OldSensor debug check box when
+        /// it is shown and ticked) have 256, so their variable reads end at 255.
+        /// </summary>
+        private void SetSensorTypeInfo()
+        {
+            if (!bIsNewSensor || (checkBoxSensorType.Visible && checkBoxSensorType.Checked))
+            {
+                nMaxEEPROMSteps = 255;
+            }
+            else
+            {
+                nMaxEEPROMSteps = 511;
+            }
+            // The settings queries from step 512 to 554 follow the variable reads.
+            nMaxProgBar = nMaxEEPROMSteps + 43;
+            progressBarEE.Maximum = nMaxProgBar;
+        }
+
+        private void buttonLoadParamFile_Click(object sender, EventArgs e)
+        {
+            timerEEPROM.Stop();
+            timerLoadParam.Stop();
+
+            if (!serialPort1.IsOpen)
+            {
+                MessageBox.Show("Serial Port Not Connected", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            System.Windows.Forms.OpenFileDialog sfd = new System.Windows.Forms.OpenFileDialog();
+            sfd.Filter = "txt files (*.txt)|*.txt|All files (*.*)|*.*";
+            sfd.FilterIndex = 1;
+            sfd.RestoreDirectory = true;
+
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                EEPROMReadFilePath = sfd.FileName;
+                LblEEStatus.Text = "Loading Parameter File, Please wait";
+                // Sent before any line of the file; timerLoadStart reads the file 3000 ms later.
+                SendCommand("OSNVW5");
+                timerLoadStart.Interval = 3000;
+                timerLoadStart.Start();
+            }
+        }
+
+        private void LoadParamFile()
+        {
+            // Read Param File
+            sParamStrings.Clear();
+
+            using (var sr = new StreamReader(EEPROMReadFilePath))
+            {
+                while (sr.Peek() >= 0)
+                {
+                    sParamStrings.Add(sr.ReadLine());
+                }
+            }
+
+            nParamPos = 0;
+
+            if (sParamStrings.Count > 0)
+            {
+                AddDataToDisplay("Loading Parameter File");
+
+                progressBarEE.Minimum = 0;
+                progressBarEE.Maximum = sParamStrings.Count;
+                progressBarEE.Value = 0;
+                progressBarEE.Step = 1;
+                timerLoadParam.Interval = 300;
+                timerLoadParam.Start();
+            }
+            else
+            {
+                LblEEStatus.Text = "";
+                MessageBox.Show("Empty Parameter File", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        private void UpdateModel()
+        {
+            toolStripStatusLabel7.Text = "Model: " + SWSSettings.GetModelNumber().ToString();
+        }
+
+        private void LoadUserButtons()
+        {
+            // An empty setting keeps the designer caption.
+            if (szUser1.Length > 0)
+                buttonUser1.Text = szUser1;
+            if (szUser2.Length > 0)
+                buttonUser2.Text = szUser2;
+            if (szUser3.Length > 0)
+                buttonUser3.Text = szUser3;
+            if (szUser4.Length > 0)
+                buttonUser4.Text = szUser4;
+        }
+
         private void buttonALSADRQ_Click(object sender, EventArgs e)
         {
             // The button caption is sent unchanged as the command, so editing a caption changes
@@ -378,7 +733,7 @@ namespace EvleLio
                 }
                 else
                 {
-                    Array.Clear(ALSEEPROMDiagnostics);
+                    Array.Clear(ALSEEPROMDiagnostics, 0, ALSEEPROMDiagnostics.Length);
                 }
                 nALSEEPROMLine = 0;
                 // write header info - datetime
@@ -389,7 +744,7 @@ namespace EvleLio
 
                 ALSEEPROMState = EEPROMStates.DUMP;
 
-                progressBarALS.Maximum = nMaxProgBar; 
+                progressBarALS.Maximum = nALSMaxProgBar;
                 progressBarALS.Value = 0;
                 progressBarALS.Step = 1;
 

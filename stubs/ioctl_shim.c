@@ -1,0 +1,34 @@
+/* Stand-in for a real serial port's modem lines, loaded with LD_PRELOAD only when the program
+ * talks to the sensor stand-in's pseudo-terminal. Mono's SerialPort.Open() sets DTR and RTS with
+ * TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, which a pty refuses with ENOTTY; for those four requests
+ * this ioctl reports success (TIOCMGET: no lines set). Every other call goes to the real ioctl. */
+#define _GNU_SOURCE
+#include <dlfcn.h>
+#include <errno.h>
+#include <stdarg.h>
+#include <sys/ioctl.h>
+
+int ioctl(int fd, unsigned long request, ...)
+{
+	static int (*real_ioctl)(int, unsigned long, ...);
+	va_list args;
+	void *arg;
+	int result;
+
+	va_start(args, request);
+	arg = va_arg(args, void *);
+	va_end(args);
+
+	if (!real_ioctl)
+		real_ioctl = (int (*)(int, unsigned long, ...))dlsym(RTLD_NEXT, "ioctl");
+
+	result = real_ioctl(fd, request, arg);
+	if (result == -1 && errno == ENOTTY &&
+	    (request == TIOCMGET || request == TIOCMSET || request == TIOCMBIS || request == TIOCMBIC)) {
+		if (request == TIOCMGET && arg)
+			*(int *)arg = 0;
+		errno = 0;
+		return 0;
+	}
+	return result;
+}
