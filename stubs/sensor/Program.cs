@@ -23,6 +23,8 @@ class Sensor
     const int TempOffsetZero = 128;
     const double BaseTemperature = 21.0;
     static readonly int[] AlsWideLocations = { 23, 40, 47 };
+    // The other queries of the program's diagnostic dump, each answered with a plain value.
+    static readonly string[] Queries = { "BB", "BL", "P", "C", "WT", "WF", "JAL", "JRO", "JAO", "JTH", "JCC", "XS", "XF", "XR", "DEBUG", "TRH", "LDOWN" };
 
     readonly object writeLock = new object();
     readonly Stream stdout = Console.OpenStandardOutput();
@@ -169,7 +171,7 @@ class Sensor
             testMode = cmd == "TEST,0" ? "OFF" : cmd.Substring(5);
             return "TEST:," + testMode;
         }
-        if (cmd.StartsWith("OSAM") && (cmd == "OSAM0" || cmd == "OSAM1"))
+        if (cmd == "OSAM0" || cmd == "OSAM1")
         {
             os = cmd == "OSAM1" ? (os | 1u) & ~2u : (os & ~1u) | 2u;
             return Word("OS", os);
@@ -188,8 +190,8 @@ class Sensor
         string ee = Eeprom(cmd, this.ee, floats, n => false);
         if (ee != null)
             return ee;
-        if (cmd.EndsWith("?") && cmd.Length > 1 && cmd.Substring(0, cmd.Length - 1).All(char.IsLetter))
-            return cmd.Substring(0, cmd.Length - 1) + ":," + model;
+        if (cmd.EndsWith("?") && Queries.Contains(cmd.TrimEnd('?')))
+            return cmd.TrimEnd('?') + ":," + model;
         if (cmd is "CO" or "CE" or "CA" or "CX" or "DHO" or "DHX" or "TM30" or "TM60")
             return cmd + ":,OK";
         return "BAD CMD";
