@@ -40,5 +40,20 @@ namespace VelveRa.Tests
             Assert.Equal("22.8", sensorTemp.Text);
             Assert.Equal("1.8", offset.Text);
         }
+
+        [Fact]
+        public void ReadValuesTakesTheTemperatureFromAnOldSensorsStatusLine()
+        {
+            using var sensor = new StandIn("--old");
+            using var app = new App();
+            app.Connect(sensor.Port);
+            app.Get<ToolStripMenuItem>("sWSTempCalOptionToolStripMenuItem").PerformClick();
+            app.Tab("tabPageSWSTempCal");
+
+            app.Click("buttonReadTempValues");
+
+            Assert.True(app.WaitFor(() => app.Get<Label>("labelTempCalStatus").Text.StartsWith("Values Read"), 10));
+            Assert.Equal("21.3", app.Get<TextBox>("textBoxSensorTemp").Text);
+        }
     }
 }
