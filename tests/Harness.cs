@@ -72,8 +72,6 @@ namespace VelveRa.Tests
 
         public T Get<T>(string name) => (T)typeof(SensorInterface).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
 
-        public void Set(string name, object value) => typeof(SensorInterface).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, value);
-
         public void Click(string button) => Get<Button>(button).PerformClick();
 
         /// <summary>Selects a tab as the user does; its buttons only take clicks while it shows.</summary>
