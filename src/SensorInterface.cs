@@ -725,16 +725,9 @@ namespace EvleLio
             sfd.InitialDirectory = CaptureFolder;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                if (ALSEEPROMDiagnostics == null)
-                {
-                    // The buffer must leave room for every dump line plus the closing '#' line, or
-                    // the write throws IndexOutOfRangeException.
-                    ALSEEPROMDiagnostics = new string[nALSMaxEEArraySize];
-                }
-                else
-                {
-                    Array.Clear(ALSEEPROMDiagnostics, 0, ALSEEPROMDiagnostics.Length);
-                }
+                // A new buffer each time, since the last dump trimmed the old one to its length. It
+                // must leave room for every dump line plus the closing '#' line.
+                ALSEEPROMDiagnostics = new string[nALSMaxEEArraySize];
                 nALSEEPROMLine = 0;
                 // write header info - datetime
                 ALSEEPROMDiagnostics[nALSEEPROMLine] = "ALS Diagnostic Download :," + DateTime.Now.ToShortDateString() + "," + DateTime.Now.ToLongTimeString();

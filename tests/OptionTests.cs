@@ -59,6 +59,15 @@ namespace VelveRa.Tests
             Assert.Contains("ALS-VF44,+12.750", lines);
             Assert.Contains("#", lines);
 
+            // The next dump gets one line more, the reply to a button pressed while it runs.
+            string second = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            app.AnswerFile(second);
+            app.Click("buttonALSDIAG");
+            Assert.True(app.WaitFor(() => bar.Value > 5, 30), status.Text);
+            app.Click("buttonALSPVQ");
+            Assert.True(app.WaitFor(() => status.Text == "Finished ALS Diagnostic Download", 60), status.Text);
+            Assert.Equal(lines.Length + 1, File.ReadAllLines(second).Length);
+
             File.WriteAllLines(file, lines.Select(l => l == "ALS-V5,026" ? "ALS-V5,099" : l));
             app.AnswerFile(file);
             app.Click("buttonALSLoadParam");
