@@ -19,7 +19,7 @@ namespace EvleLio
         {
             if (e.Button == MouseButtons.Right)
             {
-                UserButton userButton = new(Text);
+                using UserButton userButton = new(Text);
 
                 // Cancel or closing the dialog leaves the text unchanged.
                 if (userButton.ShowDialog() == DialogResult.OK)

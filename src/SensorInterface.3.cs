@@ -100,10 +100,14 @@ namespace EvleLio
                     string sMess = "Open Error: " + serialPort1.PortName + ", " + ex.Message;
                     Trace.WriteLine("Error: " + sMess);
                     MessageBox.Show(sMess, "Open Error");
-                    // After a failed open, the port is marked as closing and closed so that it
-                    // stays in the closed state.
+                    // After a failed open or first send, the port is marked as closing and closed,
+                    // and the window returns to its disconnected state.
                     PortClosing = true;
                     serialPort1.Close();
+                    appState = appStates.DISCONNECTED;
+                    buttonConnect.Text = "Connect";
+                    ComboBoxPrimaryPort.Enabled = true;
+                    comboBoxBaudRate.Enabled = true;
 
                 }
 
@@ -217,9 +221,7 @@ namespace EvleLio
             if (cmd == "OS?") bRequestedOS = true;
             if( checkBoxRS485.Checked)
             {
-                // The five extra bytes assume the address text is exactly two characters; the
-                // buffer is sized from this count, not from the address text.
-                nLen += 5; //':', two address chars, two checksum chars
+                nLen += 3 + textBoxRS485Add.Text.Length; //':', the address chars, two checksum chars
             }
 
             buf = new byte[nLen];   

@@ -1104,6 +1104,11 @@ namespace EvleLio
                 // equals the number of lines handled.
                 nALSParamPos++;
             }
+            else
+            {
+                // No reply yet to the last line sent: check again after another interval.
+                timerALSLoadParam.Start();
+            }
         }
 
 

@@ -87,6 +87,8 @@ namespace EvleLio
             // doubled commas never count toward NParams. The first field is upper-cased to match
             // the table keys.
             string[] splitStrings = Message.Split(Delimiter, StringSplitOptions.RemoveEmptyEntries);
+            if (splitStrings.Length == 0)
+                return;
 
             // -----------------------------------------------------------
             // The input is not case sensitive.
@@ -97,7 +99,7 @@ namespace EvleLio
             // Very hard to to checking the content to see if it needs correction.
             // This line possibly removes the trace of the SS serial number.
             // Excising in here removes the problem when these serial numbers come back.
-            if ( splitStrings[0].IndexOf(@"\") != -1 && splitStrings[1].IndexOf(":") != -1 )
+            if ( splitStrings[0].IndexOf(@"\") != -1 && splitStrings.Length > 1 && splitStrings[1].IndexOf(":") != -1 )
             { 
                 // When the first field holds a backslash and the second a colon, the first two
                 // fields are removed and the rest moved down. For example, ["A\B","C:","OP:","5"]
@@ -148,8 +150,8 @@ namespace EvleLio
                 if (bRequestedOS)
                 {
                     // An 18-character reply is cut to 17 before being read as a binary word.
-                    // Base-2 conversion throws FormatException on any character other than 0, 1 or
-                    // the removed commas.
+                    // A reply with any character other than 0, 1 or the removed commas is not a
+                    // word and leaves the settings as they are.
                     if (Message.Length == 18)
                         Message = Message.Remove(17);
                     CmdGetOperatingState(Message);
@@ -283,12 +285,19 @@ namespace EvleLio
 		/// </summary>
 		private bool CmdGetOptionsWord(string[] splitStrings)
 		{
-			ushort OiValue = 0;
-			ushort.TryParse(splitStrings[1], out OiValue);
-			SWSSettings.SetOptionsWord(OiValue);
-			InitialiseSettingsTab();
-			bRequestedOP = false;
-			return true;
+			try
+			{
+				ushort OiValue = 0;
+				ushort.TryParse(splitStrings[1], out OiValue);
+				SWSSettings.SetOptionsWord(OiValue);
+				InitialiseSettingsTab();
+				bRequestedOP = false;
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -297,11 +306,18 @@ namespace EvleLio
 		/// </summary>
 		private bool CmdGetOptionsWord(string sMsg)
 		{
-			uint OiValue = Convert.ToUInt32( sMsg.Replace("," , "") , 2 );
-			SWSSettings.SetOptionsWord(OiValue);
-			InitialiseSettingsTab();
-			bRequestedOP = false;
-			return true;
+			try
+			{
+				uint OiValue = Convert.ToUInt32( sMsg.Replace("," , "") , 2 );
+				SWSSettings.SetOptionsWord(OiValue);
+				InitialiseSettingsTab();
+				bRequestedOP = false;
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
 		}
 
 		private bool CmdGetOperatingState(string[] splitStrings)
@@ -323,11 +339,18 @@ namespace EvleLio
 
 		private bool CmdGetOperatingState(string sMsg)
 		{
-			uint OiValue = Convert.ToUInt32(sMsg.Replace(",", ""), 2);
-			SWSSettings.SetOperatingState(OiValue);
-			InitialiseSettingsTab();
-			bRequestedOS = false;
-			return true;
+			try
+			{
+				uint OiValue = Convert.ToUInt32(sMsg.Replace(",", ""), 2);
+				SWSSettings.SetOperatingState(OiValue);
+				InitialiseSettingsTab();
+				bRequestedOS = false;
+				return true;
+			}
+			catch
+			{
+				return false;
+			}
 		}
 
 		/// <summary>
@@ -388,6 +411,8 @@ namespace EvleLio
 
 		private bool CmdGetStatus1(string[] splitStrings)
 		{
+			if (splitStrings.Length < 15)
+				return false;
 			sTemperature = splitStrings[14];
 			return true;
 		}

@@ -71,6 +71,10 @@ namespace VelveRa.Tests
             File.WriteAllLines(file, lines.Select(l => l == "ALS-V5,026" ? "ALS-V5,099" : l));
             app.AnswerFile(file);
             app.Click("buttonALSLoadParam");
+            // Ticks that come before the sensor has answered the line just sent.
+            Assert.True(app.WaitFor(() => bar.Value > 5, 30), status.Text);
+            app.Tick("timerALSLoadParam");
+            app.Tick("timerALSLoadParam");
             Assert.True(app.WaitFor(() => status.Text == "Finished Loading ALS Parameter File", 60), status.Text);
             Assert.Equal(" TX:, ALS-OSNVW0", app.Lines.Last(l => l.StartsWith(" TX:")));
             command.Text = "ALS-V5?";

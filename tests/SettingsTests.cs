@@ -20,7 +20,20 @@ namespace VelveRa.Tests
             using var sensor = new StandIn("--period 60");
             using var app = new App();
             app.Connect(sensor.Port);
+
+            // Lines that carry no word, handed to the message handler as the port's reader does.
+            // A reset's line while OS? and OP? wait for their binary words:
+            app.Tab("tabPageTerminal");
+            app.Get<TextBox>("textBoxTermCmd").Text = "OS?";
+            app.Click("buttonSendCmd");
+            app.Get<TextBox>("textBoxTermCmd").Text = "OP?";
+            app.Click("buttonSendCmd");
+            app.Form.MessageHandler("Startup");
+            // and a reply that loses its value to a checksum the sensor does not send yet.
             app.Tab("tabPageSensorSettings");
+            Check(app, "rbChecksumOn");
+            app.Form.MessageHandler("OP:,0");
+            Assert.True(app.Get<RadioButton>("rbChecksumOn").Checked);
 
             Check(app, "rbSendOnCalc", "rbCompressedMsg", "rbWindowHeatOn", "rbHoodHeatOff", "rbRS485Off", "rbChecksumOn");
             app.Click("buttonUpdateSettings");
